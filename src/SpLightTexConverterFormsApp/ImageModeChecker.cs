@@ -1,0 +1,23 @@
+using ImageMagick;
+
+namespace SpLightTexConverterFormsApp
+{
+  public class ImageModeChecker
+  {
+    public static bool IsPaletteMode(string imagePath)
+    {
+      using (MagickImage image = new MagickImage(imagePath))
+      {
+        return image.ColorType == ColorType.Palette || image.ColorType == ColorType.PaletteAlpha;
+      }
+    }
+
+    public static ColorType imageColorType(string imagePath)
+    {
+      using (MagickImage image = new MagickImage(imagePath))
+      {
+        return image.ColorType;
+      }
+    }
+  }
+}

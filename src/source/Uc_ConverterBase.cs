@@ -1,0 +1,38 @@
+using Newtonsoft.Json.Linq;
+using System.Windows.Forms;
+namespace SpLightTexConverterFormsApp.Main
+{
+    ////---------------------------------------------------
+    ////  COnverterBase
+    ////---------------------------------------------------
+    public class Uc_ConverterBase : UserControl
+    {
+        protected ToolStripStatusLabel statusLabelInst;
+
+        /// <summary>
+        /// ユーザーコントロールコンストラクタ
+        /// </summary>
+        public Uc_ConverterBase()
+        {
+        }
+
+        public Uc_ConverterBase(ref ToolStripStatusLabel statusLabel)
+        {
+            setSettingsManager();
+            statusLabelInst = statusLabel;
+        }
+
+        public void setSettingsManager()
+        {
+            ReadConfig();
+        }
+
+        public virtual void ReadConfig()
+        {
+        }
+
+        public virtual void WriteConfig()
+        {
+        }
+    }
+}
