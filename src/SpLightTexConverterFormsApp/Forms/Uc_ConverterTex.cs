@@ -307,35 +307,35 @@ namespace SpLightTexConverterFormsApp
             string bFileName = bPattern.Replace("(BaseName)", baseFileNameWithoutExtension).Replace("(Other)", "") + "." + extension;
             string aFileName = aPattern.Replace("(BaseName)", baseFileNameWithoutExtension).Replace("(Other)", "") + "." + extension;
 
-            string rFilePath = Path.Combine(directoryName, rFileName);
-            string gFilePath = Path.Combine(directoryName, gFileName);
-            string bFilePath = Path.Combine(directoryName, bFileName);
-            string aFilePath = Path.Combine(directoryName, aFileName);
+            string rFilePath = "";
+            string gFilePath = "";
+            string bFilePath = "";
+            string aFilePath = "";
 
             // 拡張子の揺れに対応してファイルが存在しない場合は空文字に置き換える
             List<string> dotExtensions = Utl_FileExtensionChecker.dotExtensionVariation("." + extension);
             foreach (string dotExtension in dotExtensions)
             {
                 // ファイルパスの処理
-                if (rFilePath != string.Empty)
+                if (rFilePath == string.Empty)
                 {
                     rFileName = rPattern.Replace("(BaseName)", baseFileNameWithoutExtension).Replace("(Other)", "") + dotExtension;
                     rFilePath = Path.Combine(directoryName, rFileName);
                     rFilePath = File.Exists(rFilePath) ? rFilePath : "";
                 }
-                if (gFilePath != string.Empty)
+                if (gFilePath == string.Empty)
                 {
                     gFileName = gPattern.Replace("(BaseName)", baseFileNameWithoutExtension).Replace("(Other)", "") + dotExtension;
                     gFilePath = Path.Combine(directoryName, gFileName);
                     gFilePath = File.Exists(gFilePath) ? gFilePath : "";
                 }
-                if (bFilePath != string.Empty)
+                if (bFilePath == string.Empty)
                 {
                     bFileName = bPattern.Replace("(BaseName)", baseFileNameWithoutExtension).Replace("(Other)", "") + dotExtension;
                     bFilePath = Path.Combine(directoryName, bFileName);
                     bFilePath = File.Exists(bFilePath) ? bFilePath : "";
                 }
-                if (aFilePath != string.Empty)
+                if (aFilePath == string.Empty)
                 {
                     aFileName = aPattern.Replace("(BaseName)", baseFileNameWithoutExtension).Replace("(Other)", "") + dotExtension;
                     aFilePath = Path.Combine(directoryName, aFileName);
