@@ -1,6 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using SpLightTexConverterFormsApp;
 using Xunit;
@@ -100,12 +102,22 @@ namespace SpLightTexConverterTests
         }
 
         [Fact]
+        public void BaseFileWithPatternTextOnlyInTheMiddleOfItsNameLoadsItsSet()
+        {
+            TestUtil.StartSettings("{ \"GImageNamePattern\": \"(BaseName)_D\" }");
+
+            Drop(Image("Foo_Door.png"));
+
+            Assert.Equal("Foo_Door", Assert.Single(Rows.Cast<ListViewItem>()).SubItems[2].Text);
+        }
+
+        [Fact]
         public void IntegrateWritesChannelsOfTheSet()
         {
             Drop(WriteSet("Foo"));
             string outputDir = TestUtil.NewTempDir();
 
-            TestUtil.Call(screen, "ExecuteTexConvert", outputDir);
+            Assert.True((bool)TestUtil.Call(screen, "ExecuteTexConvert", outputDir));
 
             Assert.Equal(new byte[] { 200, 150, 90, 255 }, TestUtil.Pixel(Path.Combine(outputDir, "Foo_Integrated.png"), 0));
         }
@@ -124,6 +136,29 @@ namespace SpLightTexConverterTests
             TestUtil.Call(screen, "ExecuteTexConvert", outputDir);
 
             Assert.Equal(new byte[] { 200, 150, 90, 77 }, TestUtil.Pixel(Path.Combine(outputDir, "Foo_Integrated007.png"), 0));
+        }
+
+        [Fact]
+        public void IntegrateReportsFailureOfTheModule()
+        {
+            Drop(WriteSet("Foo"));
+            File.Delete(Path.Combine(dir, "Foo_Dimmer.png"));
+
+            Assert.False((bool)TestUtil.Call(screen, "ExecuteTexConvert", TestUtil.NewTempDir()));
+        }
+
+        [Fact]
+        public void IntegrateDoesNotHangOnModuleOutputLargerThanThePipe()
+        {
+            string module = Path.Combine(dir, "module.sh");
+            File.WriteAllText(module, "#!/bin/sh\nyes | head -c 200000\nyes | head -c 200000 >&2\n");
+            Process.Start("chmod", "+x \"" + module + "\"").WaitForExit();
+            TestUtil.StartSettings("{ \"PythonPathIntegrate\": \"" + module + "\" }");
+            Drop(WriteSet("Foo"));
+
+            Task<object> run = Task.Run(() => TestUtil.Call(screen, "ExecuteTexConvert", TestUtil.NewTempDir()));
+
+            Assert.True(run.Wait(TimeSpan.FromSeconds(30)) && (bool)run.Result);
         }
     }
 }

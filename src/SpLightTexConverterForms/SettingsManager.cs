@@ -18,7 +18,7 @@ namespace SpLightTexConverterFormsApp
             InitializeDefaultConfig();
 
             // 実際の設定ファイルのパスをGetRealConfigPath()を使って取得
-            realConfigPath = GetRealConfigPath();
+            realConfigPath = GetRealConfigPath(DefaultFileName);
 
             LoadDummyConfig();
         }

@@ -9,6 +9,7 @@ using System.Linq;
 using System.Media;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using Microsoft.WindowsAPICodePack.Dialogs;
 
 namespace SpLightTexConverterFormsApp
@@ -107,10 +108,10 @@ namespace SpLightTexConverterFormsApp
             string bPattern = SettingsManager.GetSetting("BImageNamePattern")?.ToString();
             string aPattern = SettingsManager.GetSetting("AImageNamePattern")?.ToString();
 
-            string rRegexPattern = rPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)");
-            string gRegexPattern = gPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)");
-            string bRegexPattern = bPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)");
-            string aRegexPattern = aPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)");
+            string rRegexPattern = "^" + rPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)") + "$";
+            string gRegexPattern = "^" + gPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)") + "$";
+            string bRegexPattern = "^" + bPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)") + "$";
+            string aRegexPattern = "^" + aPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)") + "$";
 
             string filename = Path.GetFileNameWithoutExtension(file);
             Match rMatchFilename = Regex.Match(filename, rRegexPattern);
@@ -156,25 +157,25 @@ namespace SpLightTexConverterFormsApp
 
             if (imageTypeIndex == IMAGE_INDEX_PALETTE_INDEX)
             {
-                string rRegexPattern = rPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)");
+                string rRegexPattern = "^" + rPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)") + "$";
                 Match rMatchFilename = Regex.Match(filename, rRegexPattern);
                 return rMatchFilename.Groups["BaseName"].Value;
             }
             else if (imageTypeIndex == IMAGE_INDEX_DIMMER)
             {
-                string gRegexPattern = gPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)");
+                string gRegexPattern = "^" + gPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)") + "$";
                 Match gMatchFilename = Regex.Match(filename, gRegexPattern);
                 return gMatchFilename.Groups["BaseName"].Value;
             }
             else if (imageTypeIndex == IMAGE_INDEX_BACKLIGHT)
             {
-                string bRegexPattern = bPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)");
+                string bRegexPattern = "^" + bPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)") + "$";
                 Match bMatchFilename = Regex.Match(filename, bRegexPattern);
                 return bMatchFilename.Groups["BaseName"].Value;
             }
             else if (imageTypeIndex == IMAGE_INDEX_ALPHA)
             {
-                string aRegexPattern = aPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)");
+                string aRegexPattern = "^" + aPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)") + "$";
                 Match aMatchFilename = Regex.Match(filename, aRegexPattern);
                 return aMatchFilename.Groups["BaseName"].Value;
             }
@@ -192,10 +193,10 @@ namespace SpLightTexConverterFormsApp
             string bPattern = SettingsManager.GetSetting("BImageNamePattern")?.ToString();
             string aPattern = SettingsManager.GetSetting("AImageNamePattern")?.ToString();
 
-            string rRegexPattern = rPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)");
-            string gRegexPattern = gPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)");
-            string bRegexPattern = bPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)");
-            string aRegexPattern = aPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)");
+            string rRegexPattern = "^" + rPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)") + "$";
+            string gRegexPattern = "^" + gPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)") + "$";
+            string bRegexPattern = "^" + bPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)") + "$";
+            string aRegexPattern = "^" + aPattern.Replace("(BaseName)", "(?<BaseName>.*)").Replace("(Other)", "(?<Other>.*)") + "$";
 
             string filename = Path.GetFileNameWithoutExtension(file);
             Match rMatchFilename = Regex.Match(filename, rRegexPattern);
@@ -433,16 +434,16 @@ namespace SpLightTexConverterFormsApp
                     {
                         // OK が押されたら処理に進める
                         outputDir = dialog.FileName; // 選択したフォルダのパスを取得
-                        ExecuteTexConvert(outputDir);
+                        bool isSucceeded = ExecuteTexConvert(outputDir);
 
                         SystemSounds.Exclamation.Play();
-                        statusLabelInst.Text = "画像の統合が完了しました";
+                        statusLabelInst.Text = isSucceeded ? "画像の統合が完了しました" : "画像の統合に失敗しました";
                     }
                 }
             }
         }
 
-        private void ExecuteTexConvert(string outputDir)
+        private bool ExecuteTexConvert(string outputDir)
         {
             // 環境設定値 ------------------------
             string outputExtension = SettingsManager.GetSetting("OutputExtension")?.ToString();
@@ -485,32 +486,44 @@ namespace SpLightTexConverterFormsApp
                 RedirectStandardError = true,
             };
 
-            using (Process process = new Process { StartInfo = startInfo })
-            {
-                process.Start();
-                process.WaitForExit();
-
-                // 標準出力と標準エラー出力の取得
-                string output = process.StandardOutput.ReadToEnd();
-                string error = process.StandardError.ReadToEnd();
-
-                // コンソール出力（必要に応じて記述）
-                Console.WriteLine(output);
-                Console.WriteLine(error);
-            }
-
-            // 使い終わった一時ファイルを削除
             try
             {
-                if (File.Exists(tempFilePath))
+                using (Process process = new Process { StartInfo = startInfo })
                 {
-                    File.Delete(tempFilePath);
-                    Console.WriteLine($"Temporary file {tempFilePath} has been deleted.");
+                    process.Start();
+
+                    // 標準出力と標準エラー出力を並行して読み取る（パイプが詰まって止まらないように）
+                    Task<string> outputTask = process.StandardOutput.ReadToEndAsync();
+                    Task<string> errorTask = process.StandardError.ReadToEndAsync();
+                    process.WaitForExit();
+
+                    // 標準出力と標準エラー出力の取得
+                    string output = outputTask.Result;
+                    string error = errorTask.Result;
+
+                    // コンソール出力（必要に応じて記述）
+                    Console.WriteLine(output);
+                    Console.WriteLine(error);
+
+                    // 終了コードが 0 なら成功
+                    return process.ExitCode == 0;
                 }
             }
-            catch (Exception ex)
+            finally
             {
-                Console.WriteLine($"Error deleting temporary file: {ex.Message}");
+                // 使い終わった一時ファイルを削除
+                try
+                {
+                    if (File.Exists(tempFilePath))
+                    {
+                        File.Delete(tempFilePath);
+                        Console.WriteLine($"Temporary file {tempFilePath} has been deleted.");
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine($"Error deleting temporary file: {ex.Message}");
+                }
             }
         }
 

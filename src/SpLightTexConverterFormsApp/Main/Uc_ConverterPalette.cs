@@ -6,6 +6,7 @@ using Newtonsoft.Json.Linq;
 using System.IO;
 
 using System.Diagnostics;
+using System.Threading.Tasks;
 
 using System.Media;
 
@@ -198,20 +199,21 @@ namespace SpLightTexConverterFormsApp.Main
                     imageDictValues.Add(imagePath);
                 }
 
+                bool isSucceeded = true;
                 if (checkBoxPalette.Checked)
                 {
                     // パレットの抜き出し
                     ConverterPalette executorPalette = new ConverterPalette(SettingsManager.GetSetting("PythonPathPalette")?.ToString(), "temp_pal_image_info.json", "temp_pal_colors_info.json");
-                    executorPalette.ExecutePaletteConvert(cofd.FileName, imageDictValues);
+                    isSucceeded &= executorPalette.ExecutePaletteConvert(cofd.FileName, imageDictValues);
                 }
                 if (checkBoxDimmer.Checked)
                 {
                     ConverterDimmer executorDimmer = new ConverterDimmer(SettingsManager.GetSetting("PythonPathDimmer")?.ToString(), "temp_dim_image_info.json", "temp_dim_colors_info.json");
-                    executorDimmer.ExecutePaletteConvert(cofd.FileName, imageDictValues);
+                    isSucceeded &= executorDimmer.ExecutePaletteConvert(cofd.FileName, imageDictValues);
                 }
 
                 System.Media.SystemSounds.Exclamation.Play();
-                this.statusLabelInst.Text = "画像の変換が完了しました";
+                this.statusLabelInst.Text = isSucceeded ? "画像の変換が完了しました" : "画像の変換に失敗しました";
             }
         }
 
@@ -338,9 +340,12 @@ namespace SpLightTexConverterFormsApp.Main
             {
                 process.Start();
 
-                string result = process.StandardOutput.ReadToEnd();
-                string error = process.StandardError.ReadToEnd();
+                // 標準出力とエラー出力を並行して読み取る
+                Task<string> resultTask = process.StandardOutput.ReadToEndAsync();
+                Task<string> errorTask = process.StandardError.ReadToEndAsync();
                 process.WaitForExit();
+                string result = resultTask.Result;
+                string error = errorTask.Result;
                 Console.WriteLine(result);
                 Console.WriteLine(error);
             }

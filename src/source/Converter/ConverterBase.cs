@@ -37,7 +37,7 @@ namespace SpLightTexConverterFormsApp.Main
             jsonNameArgumentsColor = inJsonNameArgumentsColor;
         }
 
-        public void ExecutePaletteConvert(string outputDir, List<string> imagePaths)
+        public bool ExecutePaletteConvert(string outputDir, List<string> imagePaths)
         {
             string outputExtension = SettingsManager.GetSetting("OutputExtension")?.ToString();
             int alphaThreshold = 128;
@@ -48,33 +48,38 @@ namespace SpLightTexConverterFormsApp.Main
             // 色情報を含むJSONファイルオブジェクトを作成
             string colorsJsonPath = CreateColorsInfoJson();
 
-            // exeを呼び出す
-            ExecutePalettePythonExe(imagePathJsonPath, colorsJsonPath, outputDir, outputExtension, alphaThreshold);
-
-            // 一時ファイルを削除
             try
             {
-                if (File.Exists(imagePathJsonPath))
+                // exeを呼び出す
+                return ExecutePalettePythonExe(imagePathJsonPath, colorsJsonPath, outputDir, outputExtension, alphaThreshold);
+            }
+            finally
+            {
+                // 一時ファイルを削除
+                try
                 {
-                    File.Delete(imagePathJsonPath);
-                    Console.WriteLine("Temporary file " + imagePathJsonPath + " has been deleted.");
+                    if (File.Exists(imagePathJsonPath))
+                    {
+                        File.Delete(imagePathJsonPath);
+                        Console.WriteLine("Temporary file " + imagePathJsonPath + " has been deleted.");
+                    }
                 }
-            }
-            catch (Exception e)
-            {
-                Console.WriteLine("Error deleting temporary file: " + e.Message);
-            }
-            try
-            {
-                if (File.Exists(colorsJsonPath))
+                catch (Exception e)
                 {
-                    File.Delete(colorsJsonPath);
-                    Console.WriteLine("Temporary file " + colorsJsonPath + " has been deleted.");
+                    Console.WriteLine("Error deleting temporary file: " + e.Message);
                 }
-            }
-            catch (Exception e)
-            {
-                Console.WriteLine("Error deleting temporary file: " + e.Message);
+                try
+                {
+                    if (File.Exists(colorsJsonPath))
+                    {
+                        File.Delete(colorsJsonPath);
+                        Console.WriteLine("Temporary file " + colorsJsonPath + " has been deleted.");
+                    }
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine("Error deleting temporary file: " + e.Message);
+                }
             }
         }
 
@@ -184,7 +189,7 @@ namespace SpLightTexConverterFormsApp.Main
         /// <summary>
         /// Pythonの実行
         /// </summary>
-        private void ExecutePalettePythonExe(string imageJsonPath, string colorsJsonPath, string outputPath, string outputExtension, int alphaThreshold)
+        private bool ExecutePalettePythonExe(string imageJsonPath, string colorsJsonPath, string outputPath, string outputExtension, int alphaThreshold)
         {   
             // プロセス開始インスタンスの作成
             ProcessStartInfo startInfo = new ProcessStartInfo
@@ -213,6 +218,9 @@ namespace SpLightTexConverterFormsApp.Main
                 string error = errorTask.Result;
                 Console.WriteLine(output);
                 Console.WriteLine(error);
+
+                // 終了コードが 0 なら成功
+                return process.ExitCode == 0;
             }
         }
 
