@@ -31,7 +31,7 @@ namespace SpLightTexConverterTests
 
         private void Drop(params string[] files)
         {
-            TestUtil.Drop(screen, "listBoxTexImages_DragDrop", files);
+            TestUtil.Drop(screen, "listViewTexImages_DragDrop", files);
         }
 
         // 統合画像の元: R = 200, G = 150, B = 90

@@ -333,8 +333,8 @@ namespace SpLightTexConverterFormsApp
             this.listViewTexImages.UseCompatibleStateImageBehavior = false;
             this.listViewTexImages.View = System.Windows.Forms.View.Details;
             this.listViewTexImages.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.listViewTexImages_ItemSelectionChanged);
-            this.listViewTexImages.DragDrop += new System.Windows.Forms.DragEventHandler(this.listBoxTexImages_DragDrop);
-            this.listViewTexImages.DragEnter += new System.Windows.Forms.DragEventHandler(this.listBoxTexImages_DragEnter);
+            this.listViewTexImages.DragDrop += new System.Windows.Forms.DragEventHandler(this.listViewTexImages_DragDrop);
+            this.listViewTexImages.DragEnter += new System.Windows.Forms.DragEventHandler(this.listViewTexImages_DragEnter);
             // 
             // columnHeaderId
             // 

@@ -41,7 +41,7 @@ namespace SpLightTexConverterFormsApp
         /// <summary>
         /// 画像イメージリストにファイルがドラッグされた時発生するイベント
         /// </summary>
-        private void listBoxTexImages_DragEnter(object sender, DragEventArgs e)
+        private void listViewTexImages_DragEnter(object sender, DragEventArgs e)
         {
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
                 e.Effect = DragDropEffects.Copy;
@@ -52,7 +52,7 @@ namespace SpLightTexConverterFormsApp
         /// <summary>
         /// 画像イメージリストにファイルがドロップされた時発生するイベント
         /// </summary>
-        private void listBoxTexImages_DragDrop(object sender, DragEventArgs e)
+        private void listViewTexImages_DragDrop(object sender, DragEventArgs e)
         {
 
             string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
@@ -303,11 +303,6 @@ namespace SpLightTexConverterFormsApp
             string directoryName = Path.GetDirectoryName(baseFileName);
             string baseFileNameWithoutExtension = Path.GetFileNameWithoutExtension(baseFileName);
 
-            string rFileName = rPattern.Replace("(BaseName)", baseFileNameWithoutExtension).Replace("(Other)", "") + "." + extension;
-            string gFileName = gPattern.Replace("(BaseName)", baseFileNameWithoutExtension).Replace("(Other)", "") + "." + extension;
-            string bFileName = bPattern.Replace("(BaseName)", baseFileNameWithoutExtension).Replace("(Other)", "") + "." + extension;
-            string aFileName = aPattern.Replace("(BaseName)", baseFileNameWithoutExtension).Replace("(Other)", "") + "." + extension;
-
             string rFilePath = "";
             string gFilePath = "";
             string bFilePath = "";
@@ -320,25 +315,25 @@ namespace SpLightTexConverterFormsApp
                 // ファイルパスの処理
                 if (rFilePath == string.Empty)
                 {
-                    rFileName = rPattern.Replace("(BaseName)", baseFileNameWithoutExtension).Replace("(Other)", "") + dotExtension;
+                    string rFileName = rPattern.Replace("(BaseName)", baseFileNameWithoutExtension).Replace("(Other)", "") + dotExtension;
                     rFilePath = Path.Combine(directoryName, rFileName);
                     rFilePath = File.Exists(rFilePath) ? rFilePath : "";
                 }
                 if (gFilePath == string.Empty)
                 {
-                    gFileName = gPattern.Replace("(BaseName)", baseFileNameWithoutExtension).Replace("(Other)", "") + dotExtension;
+                    string gFileName = gPattern.Replace("(BaseName)", baseFileNameWithoutExtension).Replace("(Other)", "") + dotExtension;
                     gFilePath = Path.Combine(directoryName, gFileName);
                     gFilePath = File.Exists(gFilePath) ? gFilePath : "";
                 }
                 if (bFilePath == string.Empty)
                 {
-                    bFileName = bPattern.Replace("(BaseName)", baseFileNameWithoutExtension).Replace("(Other)", "") + dotExtension;
+                    string bFileName = bPattern.Replace("(BaseName)", baseFileNameWithoutExtension).Replace("(Other)", "") + dotExtension;
                     bFilePath = Path.Combine(directoryName, bFileName);
                     bFilePath = File.Exists(bFilePath) ? bFilePath : "";
                 }
                 if (aFilePath == string.Empty)
                 {
-                    aFileName = aPattern.Replace("(BaseName)", baseFileNameWithoutExtension).Replace("(Other)", "") + dotExtension;
+                    string aFileName = aPattern.Replace("(BaseName)", baseFileNameWithoutExtension).Replace("(Other)", "") + dotExtension;
                     aFilePath = Path.Combine(directoryName, aFileName);
                     aFilePath = (radioButtonRGBA.Checked && File.Exists(aFilePath)) ? aFilePath : "";
                 }
@@ -415,9 +410,9 @@ namespace SpLightTexConverterFormsApp
         public void buttonTexExecute_Click(object sender, EventArgs e)
         {
             // 無効な画像の組がある場合、警告を出す
-            bool includingInvaildImageSets = imageTexPathDictionary.Any(x => !isValidTexImageSets(x.Value));
+            bool includingInvalidImageSets = imageTexPathDictionary.Any(x => !isValidTexImageSets(x.Value));
 
-            if (includingInvaildImageSets)
+            if (includingInvalidImageSets)
             {
                 SystemSounds.Exclamation.Play();
                 MessageBox.Show("無効な画像の組があります。対応する画像を用意してください");
@@ -551,9 +546,9 @@ namespace SpLightTexConverterFormsApp
         {
             if (radioButtonRGBA.Checked)
             {
-                var acceptableOutputExtenstion = new List<string> { "png", "tiff", "tga" };
+                var acceptableOutputExtensions = new List<string> { "png", "tiff", "tga" };
                 string outputExtension = SettingsManager.GetSetting("OutputExtension")?.ToString();
-                if (!acceptableOutputExtenstion.Contains(outputExtension))
+                if (!acceptableOutputExtensions.Contains(outputExtension))
                 {
                     radioButtonRGB.Checked = true;
                     radioButtonRGBA.Checked = false;
