@@ -104,15 +104,15 @@ namespace SpLightTexConverterFormsApp.Main
                 string key = kvp.Key;
                 List<string> value = kvp.Value;
 
-                string imageMode = value[0];
-                string imagePath = value[1];
+                string imageMode = value[IMAGE_PALETTE_PALETTE_MODE];
+                string imagePath = value[IMAGE_PALETTE_INDEX_PATH];
 
                 // リストビューにアイテムを追加
-                var subitems = new ListViewItem(index.ToString());
-                subitems.SubItems.Add(imageMode);
-                subitems.SubItems.Add(imagePath);
+                var item = new ListViewItem(index.ToString());
+                item.SubItems.Add(imageMode);
+                item.SubItems.Add(imagePath);
 
-                this.listViewPaletteImages.Items.Add(subitems);
+                this.listViewPaletteImages.Items.Add(item);
 
                 index++;
             }
@@ -129,13 +129,12 @@ namespace SpLightTexConverterFormsApp.Main
                 string imageMode = kvp.Value[IMAGE_PALETTE_PALETTE_MODE];
                 string imagePath = kvp.Value[IMAGE_PALETTE_INDEX_PATH];
 
-                string newImageMode = imageMode;
                 string newImagePath = Path.GetFileNameWithoutExtension(imagePath);
 
 
                 // 新しいキーと値を作成
                 List<string> PathInfo = new List<string>();
-                PathInfo.Add(newImageMode);
+                PathInfo.Add(imageMode);
                 PathInfo.Add(newImagePath);
 
                 newDictionary.Add(kvp.Key, PathInfo);
@@ -146,13 +145,13 @@ namespace SpLightTexConverterFormsApp.Main
         private void buttonPaletteListAdd_Click(object sender, EventArgs e)
         {
             string imageExtension = SettingsManager.GetSetting("InputExtension")?.ToString();
-            string preFilestrExtraInfo = $"Image Files (*{imageExtension})|";
+            string dialogFilter = $"Image Files (*{imageExtension})|";
 
             foreach (string dotExtension in Utl_FileExtensionChecker.dotExtensionVariation("." + imageExtension))
             {
-                preFilestrExtraInfo += $"*{dotExtension};";
+                dialogFilter += $"*{dotExtension};";
             }
-            this.openFileDialogImage.Filter = preFilestrExtraInfo;
+            this.openFileDialogImage.Filter = dialogFilter;
 
             //ダイアログを表示する
             if (this.openFileDialogImage.ShowDialog() == DialogResult.OK)
