@@ -21,7 +21,7 @@ namespace SpLightTexConverterTests
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(label, new object[] { EventArgs.Empty });
 
             Assert.Equal("10, 20, 30", label.Text);
-            Assert.True(JToken.DeepEquals(defaultColor, picker.getColorJOject()));
+            Assert.True(JToken.DeepEquals(defaultColor, picker.getColorJObject()));
         }
     }
 }

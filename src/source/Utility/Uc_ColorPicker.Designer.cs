@@ -54,7 +54,7 @@ namespace SpLightTexConverterFormsApp.Utility
             this.buttonColor.Tag = "";
             this.buttonColor.Text = "...";
             this.buttonColor.UseVisualStyleBackColor = true;
-            this.buttonColor.Click += new System.EventHandler(this.buttonColorTransparent_Click);
+            this.buttonColor.Click += new System.EventHandler(this.buttonColor_Click);
             // 
             // pictureBoxColor
             // 
@@ -77,7 +77,7 @@ namespace SpLightTexConverterFormsApp.Utility
             this.labelColor.TabIndex = 6;
             this.labelColor.Text = "128, 128, 128";
             this.labelColor.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.labelColor.DoubleClick += new System.EventHandler(this.labelColor_Click);
+            this.labelColor.DoubleClick += new System.EventHandler(this.labelColor_DoubleClick);
             // 
             // Uc_ColorPicker
             // 

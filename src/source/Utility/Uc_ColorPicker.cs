@@ -27,7 +27,7 @@ namespace SpLightTexConverterFormsApp.Utility
         //---------------------------------------------------
         //  Pick
         //---------------------------------------------------
-        private void buttonColorTransparent_Click(object sender, EventArgs e)
+        private void buttonColor_Click(object sender, EventArgs e)
         {
             if (colorDialogPicker.ShowDialog() != DialogResult.OK) return;
             setColorData(colorDialogPicker.Color);
@@ -45,7 +45,7 @@ namespace SpLightTexConverterFormsApp.Utility
         //---------------------------------------------------
         //  Getter
         //---------------------------------------------------
-        public JObject getColorJOject() 
+        public JObject getColorJObject() 
         {
             JObject resultJson = new JObject();
             resultJson.Add("r", this.pictureBoxColor.BackColor.R);
@@ -93,7 +93,7 @@ namespace SpLightTexConverterFormsApp.Utility
         //---------------------------------------------------
         //  RGB Color
         //---------------------------------------------------
-        private void labelColor_Click(object sender, EventArgs e)
+        private void labelColor_DoubleClick(object sender, EventArgs e)
         {
             InitColor();
         }
