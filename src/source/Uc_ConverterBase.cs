@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace SpLightTexConverterFormsApp.Main
 {
     ////---------------------------------------------------
-    ////  COnverterBase
+    ////  Uc_ConverterBase
     ////---------------------------------------------------
     public class Uc_ConverterBase : UserControl
     {

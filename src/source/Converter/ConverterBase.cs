@@ -10,7 +10,7 @@ using Newtonsoft.Json.Linq;
 namespace SpLightTexConverterFormsApp.Main
 {
     ////---------------------------------------------------
-    ////  COnverterBase
+    ////  ConverterBase
     ////---------------------------------------------------
     /// <summary>
     /// コンバーターの基底クラス
@@ -112,16 +112,16 @@ namespace SpLightTexConverterFormsApp.Main
 
                 // 拡張子を除くファイル名を取得
                 string baseName = Path.GetFileNameWithoutExtension(path);
-                // 出力先フォルダのパスを連結
-                string outDirName = SettingsManager.GetSetting("ColorIdOutputName")?.ToString();
-                outDirName = outDirName.Replace("(BaseName)", baseName);
+                // 出力ファイル名を作成
+                string outputName = SettingsManager.GetSetting("ColorIdOutputName")?.ToString();
+                outputName = outputName.Replace("(BaseName)", baseName);
 
                 // JArrayに画像情報を追加
                 JObject imageInfo = new JObject
                 {
                     { "image_mode", imageMode },
                     { "image_path", path },
-                    { "output_name", outDirName }
+                    { "output_name", outputName }
                 };
 
                 // 画像情報をJArrayに追加

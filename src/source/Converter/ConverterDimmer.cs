@@ -26,16 +26,16 @@ namespace SpLightTexConverterFormsApp.Main
 
                 // 拡張子を除くファイル名を取得
                 string baseName = Path.GetFileNameWithoutExtension(path);
-                // 出力先フォルダのパスを連結
-                string outDirName = SettingsManager.GetSetting("DimmerOutputName")?.ToString();
-                outDirName = outDirName.Replace("(BaseName)", baseName);
+                // 出力ファイル名を作成
+                string outputName = SettingsManager.GetSetting("DimmerOutputName")?.ToString();
+                outputName = outputName.Replace("(BaseName)", baseName);
 
                 // JArrayに画像情報を追加
                 JObject imageInfo = new JObject
                 {
                     { "image_mode", imageMode },
                     { "image_path", path },
-                    { "output_name", outDirName }
+                    { "output_name", outputName }
                 };
 
                 // 画像情報をJArrayに追加
